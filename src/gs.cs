@@ -923,6 +923,23 @@ namespace SOLLAVO
 			}
 		}
 
+		[SerializableAttribute()]
+		[ProtoContractAttribute(Name="UserGameInfo")]
+		public class UserGameInfo
+		{
+		}
+
+        #endregion
+
+        #region Enums
+
+		[global::ProtoBuf.ProtoContract(Name=@"USER_STATUS")]
+		public enum USER_STATUS
+		{
+			[global::ProtoBuf.ProtoEnum(Name=@"US_OFFLINE", Value=0)]
+			US_OFFLINE = 0
+		}
+
         #endregion
     }
 }
